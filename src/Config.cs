@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 
@@ -14,7 +15,7 @@ namespace BetterAutoCalc{
                 // whole line is parsed.
                 line = line == null ? "" : line.Substring(line.IndexOf(' ') + 1);
                 // An empty or unparsable value falls back to 0.4.
-                if(!float.TryParse(line, out float result)){
+                if(!float.TryParse(line, NumberStyles.Float, CultureInfo.InvariantCulture, out float result)){
                     factor = DEFAULT_FACTOR;
                 }
                 else{

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using TaleWorlds.CampaignSystem;
@@ -11,8 +12,9 @@ namespace BetterAutoCalc{
 
         [Fact]
         public void LoadedModuleGivesPowerByFormula(){
+            CultureInfo.CurrentCulture = new("de");
             WriteConfig("factor 0.5");
-            // The game's part: it creates the module and calls its OnSubModuleLoad.
+            // The game's part: it creates the module and calls OnSubModuleLoad.
             typeof(Main).GetMethod("OnSubModuleLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new Main(), null);
             // Tier 6 mounted: (2 + 6) * (10 + 6) * 0.02 * 1.3 * (1 + 0.5).
             Assert.Equal(4.992f, new CharacterObject{Tier = 6, IsMounted = true}.GetPower(), 4);
